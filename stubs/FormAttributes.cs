@@ -1,5 +1,5 @@
 // Stands in for ABP's Bootstrap form attributes (Volo.Abp.AspNetCore.Mvc.UI.Bootstrap): the
-// views' shared field partial renders each field as these say.
+// views' Field editor template renders each field as these say.
 namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
 
 public enum AbpFormControlSize
