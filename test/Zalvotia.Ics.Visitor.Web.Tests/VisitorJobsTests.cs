@@ -67,7 +67,8 @@ public class VisitorJobsTests : IClassFixture<WebApplicationFactory<Program>>
         var response = await PostAsync(url, new()
         {
             ["Id"] = id!, ["ViewModel.RecordTime"] = "2026-12-11T14:05", ["ViewModel.CardNumber"] = "Card Edit",
-            ["ViewModel.Name"] = "Edited", ["ViewModel.RecordContent"] = "Delivery", ["ViewModel.CheckState"] = "0"
+            ["ViewModel.Name"] = "Edited", ["ViewModel.RecordContent"] = "Delivery", ["ViewModel.CheckState"] = "0",
+            ["ViewModel.CheckUserId"] = "5b0e1d2a-1111-4222-8333-444455556666"
         });
 
         Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);

@@ -39,7 +39,7 @@ public class EditVisitorRecordViewModel
     public DateTime? CheckTime { get; set; }
 
     [Display(Name = "VisitorRecordCheckUserId")]
-    public DateTime? CheckUserId { get; set; }
+    public Guid? CheckUserId { get; set; }
 
     [Display(Name = "VisitorRecordCheckUserName")]
     public string CheckUserName { get; set; }

@@ -65,7 +65,7 @@ public class ViewVisitorRecordViewModel
     [Display(Name = "VisitorRecordCheckUserId")]
     [ReadOnlyInput(true)]
     [FormControlSize(AbpFormControlSize.Small)]
-    public DateTime? CheckUserId { get; set; }
+    public Guid? CheckUserId { get; set; }
 
     [Display(Name = "VisitorRecordCheckUserName")]
     [ReadOnlyInput(true)]
