@@ -18,14 +18,14 @@ public class VisitorWebSharedAutoMapperProfile : Profile {
 		// dropped.
 		CreateMap<VisitorRecordDto, ViewVisitorRecordViewModel>()
 			.ForMember(
-				@_ => @_.AreaName,
+				dest => dest.AreaName,
 				opts => {
 					// A null area name becomes an empty string, so the view gets text instead of
 					// null.
 					opts.MapFrom(src => src.Door.Area.Name ?? "");
 				}
 			)
-			.ForMember(@_ => @_.RecordTime,
+			.ForMember(dest => dest.RecordTime,
 				opts => { opts.MapFrom(src => src.RecordTime.ToString("yyyy-MM-dd HH:mm")); })
 		;
 
